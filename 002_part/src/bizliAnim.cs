@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bizliAnim : MonoBehaviour
+	{
+	/// <summary>
+	/// Shared frames of the animation, assigned once for every instance.
+	/// </summary>
+	public static Texture[] bizliTex;
+	private float changeInterval;
+
+       public bizliAnim(){
+               // Seconds between texture changes.
+               changeInterval = 5.000000F;
+       }
+
+	public void Update()
+		{
+		}
+
+	public void Main()
+		{
+		}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class checkpoint : MonoBehaviour
+	{
+	//On trigger enter keep a track for checkpoints
+	public void OnTriggerEnter(Collider collision)
+		{
+		}
+		
+	public void Main()
+		{
+		}
+}

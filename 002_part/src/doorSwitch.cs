@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class doorSwitch : MonoBehaviour
+	{
+	private GameObject doorToOpen;
+	public GameObject laserObject;
+	/// <summary>
+	/// When true the switch may react again after the ball leaves and comes back.
+	/// </summary>
+	public bool canReEnter;
+	/// <summary>
+	/// Tracks the open sound so it plays only once.
+	/// </summary>
+	public bool soundPlayed;
+	public static AudioClip doorOpenSound;
+	private GameObject ballObj;
+
+	public void Start()
+		{
+		}
+
+	public void OnTriggerEnter(Collider collision)
+		{
+		}
+		
+	public void Main()
+		{
+		}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scrollTexture : MonoBehaviour
+	{
+	/// <summary>
+	/// Runs once per rendered frame, so any per-frame change depends on the frame rate unless
+	/// scaled by Time.deltaTime.
+	/// </summary>
+	public void Update()
+		{
+		}
+		
+	public void Main()
+		{
+		}
+}
