@@ -12,10 +12,18 @@ public class BallGoalTrigger : MonoBehaviour
 
 	public void Start()
 		{
+		ballsEntered = 0;
+		doorObject = GameObject.Find("door");
 		}
 
 	public void OnTriggerEnter(Collider collision) 
 		{
+		if (entered || collision.gameObject.tag != "ball")
+			return;
+		entered = true;
+		ballsEntered++;
+		if (ballsEntered == FindObjectsOfType(typeof(BallGoalTrigger)).Length)
+			doorObject.active = false;
 		}
 
 	public void Main()

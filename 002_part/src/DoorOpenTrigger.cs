@@ -10,6 +10,8 @@ public class DoorOpenTrigger : MonoBehaviour
 
 	public void OnTriggerEnter(Collider collision) 
 		{
+		if (collision.gameObject.tag == "ball")
+			doorToOpen.active = false;
 		}
 		
 	public void Main()

@@ -17,10 +17,19 @@ public class ElectricTrigger : MonoBehaviour
 	
 	public void Start()
 		{
+		triggersEntered = 0;
+		electricObject = GameObject.Find("electric");
+		ballObj = GameObject.Find("ball");
 		}
 
 	public void OnTriggerEnter(Collider collision) 
 		{
+		if (entered || collision.gameObject != ballObj)
+			return;
+		entered = true;
+		triggersEntered++;
+		if (triggersEntered == FindObjectsOfType(typeof(ElectricTrigger)).Length)
+			electricObject.active = false;
 		}
 		
 	public void Main()

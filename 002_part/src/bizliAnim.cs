@@ -16,6 +16,7 @@ public class bizliAnim : MonoBehaviour
 
 	public void Update()
 		{
+		GetComponent<Renderer>().material.mainTexture = bizliTex[(int)(Time.time / changeInterval) % bizliTex.Length];
 		}
 
 	public void Main()

@@ -18,10 +18,19 @@ public class doorSwitch : MonoBehaviour
 
 	public void Start()
 		{
+		doorToOpen = GameObject.Find("door");
+		ballObj = GameObject.Find("ball");
 		}
 
 	public void OnTriggerEnter(Collider collision)
 		{
+		if (collision.gameObject != ballObj || (soundPlayed && !canReEnter))
+			return;
+		doorToOpen.active = false;
+		laserObject.active = false;
+		if (!soundPlayed && mainMenu.soundFxEnabled)
+			AudioSource.PlayClipAtPoint(doorOpenSound, transform.position);
+		soundPlayed = true;
 		}
 		
 	public void Main()

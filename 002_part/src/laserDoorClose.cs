@@ -13,10 +13,18 @@ public class laserDoorClose : MonoBehaviour
 
 	public void Start()
 		{
+		doorToClose = GameObject.Find("door");
+		ballObj = GameObject.Find("ball");
 		}
 
 	public void OnTriggerEnter(Collider collision)
 		{
+		if (collision.gameObject != ballObj)
+			return;
+		doorToClose.active = true;
+		laserObject.active = true;
+		if (mainMenu.soundFxEnabled)
+			AudioSource.PlayClipAtPoint(doorCloseSound, transform.position);
 		}
 
 	public void Main()

@@ -7,6 +7,7 @@ public class rigidBox : MonoBehaviour
 	
 	public void Start()
 		{
+		thisRigidbody = GetComponent<Rigidbody>();
 		}
 
 	/// <summary>
@@ -14,6 +15,7 @@ public class rigidBox : MonoBehaviour
 	/// </summary>
 	public void FixedUpdate()
 		{
+		thisRigidbody.AddForce(new Vector3(iPhoneInput.acceleration.x, 0, iPhoneInput.acceleration.y) * 10);
 		}
 
 	public void Main()

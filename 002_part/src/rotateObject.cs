@@ -9,6 +9,7 @@ public class rotateObject : MonoBehaviour
 	/// </summary>
 	public void Update()
 		{
+		transform.Rotate(0, 90 * Time.deltaTime, 0);
 		}
 
 	public void Main()

@@ -9,6 +9,7 @@ public class scrollTexture : MonoBehaviour
 	/// </summary>
 	public void Update()
 		{
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(Time.time * 0.1f, 0);
 		}
 		
 	public void Main()
