@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Ball skins; values run from 0 in declaration order, so reordering changes any stored number.
 /// </summary>

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Menu screens; numbered from 0 in order, so inserting an entry shifts any saved or compared
 /// value.

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Swipe direction for level selection; NONE means no drag in progress.
 /// </summary>

@@ -11,7 +11,7 @@ public class bizliAnim : MonoBehaviour
 
        public bizliAnim(){
                // Seconds between texture changes.
-               changeInterval = 5.000000F;
+               changeInterval = 5f;
        }
 
 	public void Update()
