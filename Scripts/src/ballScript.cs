@@ -177,8 +177,8 @@ public class ballScript : MonoBehaviour
 				pauseGameNow();
 			return;
 			}
-		GUI.DrawTexture(new Rect(0, 0, 480, 60), mainMenu.blackTop);
-		GUI.DrawTexture(new Rect(0, 260, 480, 60), mainMenu.blackBottom);
+		GUI.DrawTexture(new Rect(0, 0, mainMenu.SCREEN_WIDTH, 60), mainMenu.blackTop);
+		GUI.DrawTexture(new Rect(0, mainMenu.SCREEN_HEIGHT - 60, mainMenu.SCREEN_WIDTH, 60), mainMenu.blackBottom);
 		if (levelComplete)
 			{
 			float goldTime = mainMenu.goldTimeArray[curLevel - 1];
