@@ -132,9 +132,9 @@ public class ballScript : MonoBehaviour
 		myRigidbody = GetComponent<Rigidbody>();
 		setupRaycastCol();
 		force = 10;
-		Renderer look = GetComponent<Renderer>();
-		if (look != null)
-			look.material.mainTexture = ballType == BALL_TYPE.FOOTBALL ? ballTexture1 : ballTexture2;
+		Renderer ballRenderer = GetComponent<Renderer>();
+		if (ballRenderer != null)
+			ballRenderer.material.mainTexture = ballType == BALL_TYPE.FOOTBALL ? ballTexture1 : ballTexture2;
 		PlayerPrefs.SetString("checkpoint", "");
 		Time.timeScale = 1;
 		showPauseButton = true;
