@@ -1,4 +1,4 @@
-// The start: plays the engine's part around the real scripts.
+// Plays the engine's part around the real scripts.
 using System;
 using UnityEngine;
 
